@@ -2242,6 +2242,7 @@ namespace iTube
             }
 
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ja-JP");
+            System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             //ファイルのダウンロードパスを取得			
             DestinationPath = Directory.GetCurrentDirectory();
             DocPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);//ユーザのドキュメントフォルダー

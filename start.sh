@@ -1,0 +1,32 @@
+#!/usr/bin/env bash
+# Starts the window program, bin/iTube.exe, with the stand-in video sites (stubs/videosite):
+#   bash start.sh MEDIA_FOLDER [NICO_MAIL NICO_PASSWORD]
+# It makes a throw-away certificate for secure.nicovideo.jp, trusts it with cert-sync --user under a
+# throw-away XDG_CONFIG_HOME, starts the stand-in on a free port of 127.0.0.1, points http_proxy at it,
+# sets MONO_IOMAP=all, runs the program from bin/ and stops the stand-in when the window closes.
+set -eu
+top=$(cd "$(dirname "$0")" && pwd)
+[ $# -ge 1 ] && [ -d "$1" ] || { echo "usage: bash start.sh MEDIA_FOLDER [NICO_MAIL NICO_PASSWORD]" >&2; exit 2; }
+media=$(cd "$1" && pwd)
+work=$(mktemp -d)
+site=
+trap '[ -n "$site" ] && kill "$site" 2>/dev/null; rm -rf "$work"' EXIT
+openssl req -x509 -newkey rsa:2048 -nodes -days 7 -subj /CN=secure.nicovideo.jp \
+  -addext subjectAltName=DNS:secure.nicovideo.jp -keyout "$work/key.pem" -out "$work/cert.pem" 2>/dev/null
+openssl pkcs12 -export -in "$work/cert.pem" -inkey "$work/key.pem" -out "$work/cert.pfx" -passout pass: \
+  -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
+export XDG_CONFIG_HOME="$work/config"
+mkdir -p "$XDG_CONFIG_HOME"
+cert-sync --quiet --user "$work/cert.pem"
+mono "$top/bin/videosite.exe" 0 "$media" "$work/cert.pfx" "${2:-}" "${3:-}" > "$work/site.log" 2>&1 &
+site=$!
+port=
+for _ in $(seq 100); do
+  port=$(sed -n 's/^videosite: listening on 127.0.0.1://p' "$work/site.log")
+  [ -n "$port" ] && break
+  sleep 0.1
+done
+[ -n "$port" ] || { cat "$work/site.log" >&2; exit 1; }
+export http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all
+cd "$top/bin"
+mono iTube.exe
