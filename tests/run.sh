@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests: bash tests/run.sh
+# The tests run under Mono with a throw-away HOME (the program's user folder, the iTunes library
+# list and the certificate store the video site stand-in is trusted in), under Xvfb when no
+# DISPLAY is set.
+set -eu
+top=$(cd "$(dirname "$0")/.." && pwd)
+dotnet build "$top/tests/tests.csproj" -nologo -v q
+home=$(mktemp -d)
+trap 'rm -rf "$home"' EXIT
+run=(env HOME="$home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}" MONO_IOMAP=all
+     dotnet test "$top/tests/tests.csproj" --no-build -nologo "$@")
+if [ -z "${DISPLAY:-}" ]; then
+  xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"
+else
+  "${run[@]}"
+fi
