@@ -55,8 +55,10 @@ namespace iTube.Tests
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             site = Process.Start(info);
-            string port = site.StandardOutput.ReadLine().Split(':')[1];
+            string port = site.StandardOutput.ReadLine().Substring("videosite: listening on 127.0.0.1:".Length);
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+            // The connection setting of the program's own config (iTube.exe.config), which the test host does not read.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 1000;
             Ui.Start();
         }
 
@@ -169,7 +171,7 @@ namespace iTube.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                if (DateTime.Now > end) throw new TimeoutException("The program did not get there in time.");
+                if (DateTime.Now > end) throw new TimeoutException("The program did not get there in time; it said: " + string.Join(" | ", Messages));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }

@@ -1812,6 +1812,7 @@ namespace iTube
                 size = " ";
             }
             this.cntned = true;
+            bDownloadFmt22 = false;
             listViewList.BeginUpdate();
             listViewList.Items[0].BackColor = Color.FromArgb(223, 237, 255);
             listViewList.Items[0].ImageIndex = 3;
