@@ -35,8 +35,10 @@ namespace iTube.Tests
             int type = (int)Ui.Call(form, "MakeID2ConvertType", tag, dialogType);
             Ui.Call(form, "AddList", url, site, type, path, Ui.Call(form, "MakeID2Usage", tag), Ui.Call(form, "MakeID2Asspect", tag), Ui.Call(form, "MakeID2Quality", tag));
             // The program runs doConvert on a worker thread, never on the window's own.
+            ListView log = Ui.Get<ListView>(form, "listViewLog");
+            int logged = log.Items.Count;
             System.Threading.ThreadPool.QueueUserWorkItem(state => Ui.Call(form, "doConvert"));
-            Ui.WaitFor(() => Ui.Get<ListView>(form, "listViewList").Items.Count == 0);
+            Ui.WaitFor(() => log.Items.Count > logged);
         }
 
         private static string Output(string name)
@@ -66,9 +68,11 @@ namespace iTube.Tests
                     Assert.Contains("ファイルの変換を開始...", statuses);
                     Assert.Contains("iTunesへ取り込んでいます...", statuses);
                 }
-                string log = File.ReadAllText(Path.Combine(Site.DocPath, "upod_mini.log"), Encoding.GetEncoding("Shift_JIS"));
+                string path = Path.Combine(Site.DocPath, "upod_mini.log");
+                Ui.WaitFor(() => File.Exists(path) && File.ReadAllText(path).EndsWith("\n"));
+                string log = File.ReadAllText(path, Encoding.GetEncoding("Shift_JIS"));
                 Assert.Contains(",Clip One", log);
-                Assert.EndsWith("," + ClipOne + "\r\n", log.Replace("\r\n", "\n").Replace("\n", "\r\n"));
+                Assert.EndsWith("," + ClipOne, log.TrimEnd());
                 Assert.Single(Ui.Get<ListView>(form, "listViewLog").Items);
                 Ui.Close(form);
             });

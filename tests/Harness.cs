@@ -104,8 +104,12 @@ namespace iTube.Tests
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         private static readonly HashSet<Form> seen = new HashSet<Form>();
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>Every text the status line showed, in order.</summary>
+        public static readonly List<string> Statuses = new List<string>();
+        private static readonly List<Form> waiting = new List<Form>();
         /// <summary>Answers a dialog other than a message box; by default it is cancelled.</summary>
         public static Action<Form> OnDialog;
+        /// <summary>How message boxes are answered; None keeps them open until it is set.</summary>
         public static DialogResult MessageAnswer = DialogResult.OK;
 
         public static void Start()
@@ -151,8 +155,7 @@ namespace iTube.Tests
                 if (text != null)
                 {
                     lock (Messages) Messages.Add((string)text.GetValue(form));
-                    DialogResult answer = MessageAnswer;
-                    form.BeginInvoke((Action)(() => form.DialogResult = answer));
+                    waiting.Add(form);
                 }
                 else if (OnDialog != null)
                 {
@@ -163,6 +166,10 @@ namespace iTube.Tests
                     form.DialogResult = DialogResult.Cancel;
                 }
             }
+            DialogResult answer = MessageAnswer;
+            if (answer == DialogResult.None) return;
+            foreach (Form box in waiting) box.BeginInvoke((Action)(() => box.DialogResult = answer));
+            waiting.Clear();
         }
 
         /// <summary>Lets the UI thread work until the condition holds.</summary>
@@ -171,7 +178,7 @@ namespace iTube.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                if (DateTime.Now > end) throw new TimeoutException("The program did not get there in time; it said: " + string.Join(" | ", Messages));
+                if (DateTime.Now > end) throw new TimeoutException("The program did not get there in time; it said: " + string.Join(" | ", Messages) + "; its status line showed: " + string.Join(" | ", Statuses));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
@@ -188,6 +195,7 @@ namespace iTube.Tests
             if (Directory.Exists(Site.DocPath)) Directory.Delete(Site.DocPath, true);
             if (File.Exists(Site.LibraryList)) File.Delete(Site.LibraryList);
             lock (Messages) Messages.Clear();
+            lock (Statuses) Statuses.Clear();
             OnDialog = null;
             MessageAnswer = DialogResult.OK;
             if (settings != null)
@@ -211,6 +219,7 @@ namespace iTube.Tests
         public static FormMain Open()
         {
             FormMain form = new FormMain();
+            Get<Label>(form, "lblStatus").TextChanged += (s, e) => { lock (Statuses) Statuses.Add(((Label)s).Text); };
             form.Show();
             WaitFor(() => form.Visible);
             return form;
@@ -219,7 +228,15 @@ namespace iTube.Tests
         /// <summary>Waits for the queue to empty and closes the window.</summary>
         public static void Close(FormMain form)
         {
-            WaitFor(() => Get<ListView>(form, "listViewList").Items.Count == 0);
+            // the worker removes the finished item before it logs it and starts the next one
+            ListView list = Get<ListView>(form, "listViewList");
+            DateTime idle = DateTime.MaxValue;
+            WaitFor(() =>
+            {
+                if (list.Items.Count > 0) idle = DateTime.MaxValue;
+                else if (idle == DateTime.MaxValue) idle = DateTime.Now;
+                return DateTime.Now - idle > TimeSpan.FromSeconds(1);
+            });
             form.Close();
             form.Dispose();
         }
@@ -245,6 +262,11 @@ namespace iTube.Tests
         public static void Click(FormMain form, string item, string handler)
         {
             Call(form, handler, Get<ToolStripMenuItem>(form, item), EventArgs.Empty);
+        }
+
+        public static bool Showed(string status)
+        {
+            lock (Statuses) return Statuses.Contains(status);
         }
 
         public static string Status(FormMain form)
