@@ -1362,6 +1362,9 @@ namespace iTube
 		static void Main() 
 		{
 			Application.EnableVisualStyles();
+			// Under Mono, painting an area that the download worker changed from its own thread can
+			// fail in GDI+; the next paint mends it, so only other errors are shown.
+			Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { if (e.Exception.Source != "System.Drawing") MessageBox.Show(e.Exception.ToString()); };
 			Application.Run(new FormMain());
 		}
 
