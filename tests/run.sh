@@ -11,7 +11,12 @@ trap 'rm -rf "$home"' EXIT
 run=(env HOME="$home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}" MONO_IOMAP=all
      dotnet test "$top/tests/tests.csproj" --no-build -nologo "$@")
 if [ -z "${DISPLAY:-}" ]; then
-  xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"
-else
-  "${run[@]}"
+  run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}")
 fi
+set +e
+"${run[@]}" | tee "$home/test.log"
+rc=${PIPESTATUS[0]}
+set -e
+# the plain closing line: N passed, N failed
+sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\),.*/\2 passed, \1 failed/p' "$home/test.log"
+exit "$rc"
