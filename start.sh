@@ -27,6 +27,8 @@ for _ in $(seq 100); do
   sleep 0.1
 done
 [ -n "$port" ] || { cat "$work/site.log" >&2; exit 1; }
-export http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all
+# MONO_WINFORMS_XIM_STYLE=disabled: Mono's X input method support crashes Xlib when the program creates
+# windows from its worker thread (message boxes during downloads).
+export http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 cd "$top/bin"
 mono iTube.exe

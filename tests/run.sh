@@ -8,7 +8,7 @@ top=$(cd "$(dirname "$0")/.." && pwd)
 dotnet build "$top/tests/tests.csproj" -nologo -v q
 home=$(mktemp -d)
 trap 'rm -rf "$home"' EXIT
-run=(env HOME="$home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}" MONO_IOMAP=all
+run=(env HOME="$home" DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}" MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
      dotnet test "$top/tests/tests.csproj" --no-build -nologo "$@")
 if [ -z "${DISPLAY:-}" ]; then
   run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}")
