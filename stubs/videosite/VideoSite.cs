@@ -6,6 +6,7 @@
 //   mono videosite.exe PORT MEDIA_FOLDER CERT.pfx NICO_MAIL NICO_PASSWORD
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -25,7 +26,7 @@ namespace VideoSite
         public string Method;
         public string Host;
         public string Path;
-        public NameValueQuery Query;
+        public NameValueCollection Query;
         public Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public byte[] Body = new byte[0];
 
@@ -40,13 +41,6 @@ namespace VideoSite
             }
             return null;
         }
-    }
-
-    class NameValueQuery
-    {
-        private readonly System.Collections.Specialized.NameValueCollection values;
-        public NameValueQuery(string query) { values = HttpUtility.ParseQueryString(query ?? ""); }
-        public string this[string name] { get { return values[name]; } }
     }
 
     class Response
@@ -156,8 +150,8 @@ namespace VideoSite
             if (req.Path == "/verify_age" && req.Method == "POST")
             {
                 if (!HasSession(req, "LOGIN_INFO")) return Response.Text(403, "Not signed in.");
-                string next = req.Query["next_url"] ?? new NameValueQuery(Encoding.ASCII.GetString(req.Body))["next_url"] ?? "";
-                Video video = Find(new NameValueQuery(next.Contains("?") ? next.Substring(next.IndexOf('?') + 1) : "")["v"], false);
+                string next = req.Query["next_url"] ?? HttpUtility.ParseQueryString(Encoding.ASCII.GetString(req.Body))["next_url"] ?? "";
+                Video video = Find(HttpUtility.ParseQueryString(next.Contains("?") ? next.Substring(next.IndexOf('?') + 1) : "")["v"], false);
                 return video == null ? Response.Text(404, "No such video.") : YouTubePage(video);
             }
             if (req.Path == "/videoplayback")
@@ -216,7 +210,7 @@ namespace VideoSite
         {
             if (req.Path == "/secure/login.php" && req.Method == "POST")
             {
-                NameValueQuery form = new NameValueQuery(Encoding.ASCII.GetString(req.Body));
+                NameValueCollection form = HttpUtility.ParseQueryString(Encoding.ASCII.GetString(req.Body));
                 bool ok = form["mail"] == mail && form["password"] == password;
                 Response res = Response.Text(200, ok ? "<html><body>Logged in.</body></html>" : "<html><body>Could not log in.</body></html>");
                 res.Headers.Add("x-niconico-authflag: " + (ok ? "1" : "0"));
@@ -329,7 +323,7 @@ namespace VideoSite
             Uri uri = target.StartsWith("/") ? new Uri("https://" + (tunnelHost ?? req.Headers["Host"]) + target) : new Uri(target);
             req.Host = uri.Host;
             req.Path = uri.AbsolutePath;
-            req.Query = new NameValueQuery(uri.Query.TrimStart('?'));
+            req.Query = HttpUtility.ParseQueryString(uri.Query.TrimStart('?'));
             string expect, length;
             if (req.Headers.TryGetValue("Expect", out expect) && expect.ToLowerInvariant() == "100-continue")
             {
