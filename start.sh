@@ -11,13 +11,9 @@ media=$(cd "$1" && pwd)
 work=$(mktemp -d)
 site=
 trap '[ -n "$site" ] && kill "$site" 2>/dev/null; rm -rf "$work"' EXIT
-openssl req -x509 -newkey rsa:2048 -nodes -days 7 -subj /CN=secure.nicovideo.jp \
-  -addext subjectAltName=DNS:secure.nicovideo.jp -keyout "$work/key.pem" -out "$work/cert.pem" 2>/dev/null
-openssl pkcs12 -export -in "$work/cert.pem" -inkey "$work/key.pem" -out "$work/cert.pfx" -passout pass: \
-  -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
 export XDG_CONFIG_HOME="$work/config"
 mkdir -p "$XDG_CONFIG_HOME"
-cert-sync --quiet --user "$work/cert.pem"
+bash "$top/stubs/videosite/cert.sh" "$work"
 mono "$top/bin/videosite.exe" 0 "$media" "$work/cert.pfx" "${2:-}" "${3:-}" > "$work/site.log" 2>&1 &
 site=$!
 port=

@@ -47,10 +47,8 @@ namespace iTube.Tests
             Clip(Path.Combine(media, "ytAdultCl03.5.Adult Clip.flv"), flv);
             File.WriteAllText(Path.Combine(media, "ytAdultCl03.age"), "");
             Clip(Path.Combine(media, "sm1234.nico.ニコ動画テスト.flv"), flv);
-            string cert = Path.Combine(work, "cert.pem"), key = Path.Combine(work, "key.pem"), pfx = Path.Combine(work, "cert.pfx");
-            Tool("openssl", "req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=secure.nicovideo.jp -addext subjectAltName=DNS:secure.nicovideo.jp -keyout " + key + " -out " + cert);
-            Tool("openssl", "pkcs12 -export -in " + cert + " -inkey " + key + " -out " + pfx + " -passout pass: -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
-            Tool("cert-sync", "--quiet --user " + cert);
+            Tool("bash", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "videosite", "cert.sh") + "\" " + work);
+            string pfx = Path.Combine(work, "cert.pfx");
             ProcessStartInfo info = new ProcessStartInfo("mono", "videosite.exe 0 \"" + media + "\" " + pfx + " " + NicoMail + " " + NicoPassword);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
