@@ -18,7 +18,7 @@ namespace iTube.Tests
             Ui.Run(() =>
             {
                 Ui.Reset(Ui.Settings("", "", "0"));
-                FormMain form = Ui.Open(true);
+                FormMain form = Ui.Open();
                 AxWebBrowser browser = Ui.Get<AxWebBrowser>(form, "axWebBrowserMain");
                 TextBox url = Ui.Get<TextBox>(form, "txtURL");
                 Button back = Ui.Get<Button>(form, "BtnPrev"), forward = Ui.Get<Button>(form, "BtnNext");

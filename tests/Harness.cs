@@ -213,18 +213,13 @@ namespace iTube.Tests
             return ini.ToString();
         }
 
-        /// <summary>
-        /// Starts FormMain as the program does (on the UI thread) and waits until its Load ran. Unless
-        /// asked to stay on screen, the window is then hidden: the program changes it from its worker
-        /// thread, and Mono's painting of those changes races with that thread.
-        /// </summary>
-        public static FormMain Open(bool shown = false)
+        /// <summary>Starts FormMain as the program does (on the UI thread) and waits until its Load ran.</summary>
+        public static FormMain Open()
         {
             FormMain form = new FormMain();
             Get<Label>(form, "lblStatus").TextChanged += (s, e) => { lock (Statuses) Statuses.Add(((Label)s).Text); };
             form.Show();
             WaitFor(() => form.Visible);
-            if (!shown) form.Hide();
             return form;
         }
 

@@ -92,7 +92,7 @@ namespace iTube.Tests
             Ui.Run(() =>
             {
                 Ui.Reset(Ui.Settings("", "", "0"));
-                FormMain form = Ui.Open(true);
+                FormMain form = Ui.Open();
                 ListView list = Ui.Get<ListView>(form, "listViewList");
                 // the first item is held at its first message box, so the others wait behind it
                 Ui.MessageAnswer = DialogResult.None;
@@ -127,7 +127,6 @@ namespace iTube.Tests
                 Ui.Call(form, "BtnTabChange_Click", form, EventArgs.Empty);
                 Assert.Equal("リストを表示", Ui.Get<Button>(form, "BtnTabChange").Text);
 
-                form.Hide();
                 Ui.MessageAnswer = DialogResult.OK;
                 Ui.WaitFor(() => list.Items.Count == 0 && LogUrls(form).Length == 2);
                 Assert.Equal(new[] { ClipOne, ClipTwo }, LogUrls(form));
@@ -176,7 +175,7 @@ namespace iTube.Tests
                     "2010/01/02 10:00:00,Bravo,http://www.youtube.com/watch?v=b\r\n" +
                     "2010/01/01 10:00:00,\"Alpha, \"\"the first\"\"\",http://www.youtube.com/watch?v=a\r\n" +
                     "2010/01/03 10:00:00,チャーリー,http://www.nicovideo.jp/watch/sm3\r\n", Encoding.GetEncoding("Shift_JIS"));
-                FormMain form = Ui.Open(true);
+                FormMain form = Ui.Open();
                 ListView log = Ui.Get<ListView>(form, "listViewLog");
                 Assert.Equal(3, log.Items.Count);
                 Assert.NotNull(log.FindItemWithText("Alpha, \"the first\"", true, 0));

@@ -1362,9 +1362,6 @@ namespace iTube
 		static void Main() 
 		{
 			Application.EnableVisualStyles();
-			// Under Mono, painting an area that the download worker changed from its own thread can
-			// fail in GDI+; the next paint mends it, so only other errors are shown.
-			Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { if (e.Exception.Source != "System.Drawing") MessageBox.Show(e.Exception.ToString()); };
 			Application.Run(new FormMain());
 		}
 
@@ -1691,13 +1688,13 @@ namespace iTube
 			Stream fileST = res.GetResponseStream();
 			FLVPath = Path.GetTempFileName();
 			Stream stFile = File.OpenWrite(FLVPath);
-			progressBar.Maximum=(int)res.ContentLength;
+			Invoke((MethodInvoker)delegate { progressBar.Maximum=(int)res.ContentLength; });
 			int size;
 			byte[] b = new byte[8192];
 			while (cntned)
 			{
 				size = fileST.Read( b, 0, b.Length );
-				progressBar.Value += size;
+				Invoke((MethodInvoker)delegate { progressBar.Value += size; });
 				if( size > 0 ){
 					stFile.Write( b, 0, size );
 				}else{
@@ -1731,7 +1728,7 @@ namespace iTube
                 lblStatus.Text = m_ResourceManager.GetString("Converting");
                 StreamReader srStdOut = process.StandardError;
 
-                progressBar.Maximum = mv_time;
+                Invoke((MethodInvoker)delegate { progressBar.Maximum = mv_time; });
 
                 int t = 0;
 
@@ -1748,9 +1745,9 @@ namespace iTube
 
                         if (m.Success)
                         {
-                            progressBar.Maximum = int.Parse(m.Groups[1].Value) * 3600
+                            Invoke((MethodInvoker)delegate { progressBar.Maximum = int.Parse(m.Groups[1].Value) * 3600
                                 + int.Parse(m.Groups[2].Value) * 60
-                                + int.Parse(m.Groups[3].Value);
+                                + int.Parse(m.Groups[3].Value); });
                             getDuration = false;
                         }
                     }
@@ -1758,7 +1755,7 @@ namespace iTube
                     m2 = Regex.Match(s, @"time=\s*(\d+)", RegexOptions.Compiled);
                     if (m2.Success)
                     {
-                        progressBar.Value = int.Parse(m2.Groups[1].Value);
+                        Invoke((MethodInvoker)delegate { progressBar.Value = int.Parse(m2.Groups[1].Value); });
                     }
                     if (progressBar.Value > 0 && progressBar.Maximum > 0)
                         t = progressBar.Value * 100 / progressBar.Maximum;
@@ -1843,7 +1840,7 @@ namespace iTube
                 if (FLV_Name == "googlevideo")
                 {
                     MessageBox.Show("無効なURLです");
-                    progressBar.Value = 0;
+                    Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                     this.setGUI(true);
 
                     listViewList.BeginUpdate();
@@ -1859,7 +1856,7 @@ namespace iTube
                 }
                 if (!cntned)
                 {
-                    progressBar.Value = 0;
+                    Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                     lblStatus.Text = "中止しました";
                     this.setGUI(true);
                     listViewList.BeginUpdate();
@@ -1884,8 +1881,8 @@ namespace iTube
 
 			try{
 				lblStatus.Text = m_ResourceManager.GetString("StartingConversion");
-				progressBar.Maximum = (int)(new System.IO.FileInfo(this.FLVPath).Length);
-				progressBar.Value = 0;
+				Invoke((MethodInvoker)delegate { progressBar.Maximum = (int)(new System.IO.FileInfo(this.FLVPath).Length); });
+				Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
 				switch (int.Parse(listViewList.Items[0].SubItems[3].Text)){
 					case MOV_CONVERT_TYPE_MP4_TO_ITUNES:
 					case MOV_CONVERT_TYPE_MP4_TO_FILE:
@@ -1925,7 +1922,7 @@ namespace iTube
                                 process.Kill();
                             }
                         }
-                        progressBar.Value = 0;
+                        Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                         this.setGUI(true);
                         lblStatus.Text = "中止しました";
                         listViewList.BeginUpdate();
@@ -1942,7 +1939,7 @@ namespace iTube
 			}catch(System.Exception)
             {
 				lblStatus.Text = m_ResourceManager.GetString("ErrorConverting");
-				progressBar.Value = 0;
+				Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
 				this.setGUI(true);
 				return;
 			}
@@ -2040,7 +2037,7 @@ namespace iTube
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
                             lblStatus.Text = m_ResourceManager.GetString("Done");
-                            progressBar.Value = 0;
+                            Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                             this.setGUI(true);
 
                             listViewList.BeginUpdate();
@@ -2065,7 +2062,7 @@ namespace iTube
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
                             lblStatus.Text = m_ResourceManager.GetString("Done");
-                            progressBar.Value = 0;
+                            Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                             this.setGUI(true);
 
                             listViewList.BeginUpdate();
@@ -2090,7 +2087,7 @@ namespace iTube
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
                             lblStatus.Text = m_ResourceManager.GetString("Done");
-                            progressBar.Value = 0;
+                            Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                             this.setGUI(true);
 
                             listViewList.BeginUpdate();
@@ -2115,7 +2112,7 @@ namespace iTube
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
                             lblStatus.Text = m_ResourceManager.GetString("Done");
-                            progressBar.Value = 0;
+                            Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                             this.setGUI(true);
 
                             listViewList.BeginUpdate();
@@ -2140,7 +2137,7 @@ namespace iTube
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
                             lblStatus.Text = m_ResourceManager.GetString("Done");
-                            progressBar.Value = 0;
+                            Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                             this.setGUI(true);
 
                             listViewList.BeginUpdate();
@@ -2170,7 +2167,7 @@ namespace iTube
 					break;
 			}
 					
-			progressBar.Value = 0;
+			Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
 			this.setGUI(true);
             listViewList.BeginUpdate();
             listViewList.Items[0].Remove();
@@ -2825,14 +2822,14 @@ namespace iTube
             Stream fileST = res.GetResponseStream();
             FLVPath = Path.GetTempFileName();
             Stream stFile = File.OpenWrite(FLVPath);
-            progressBar.Maximum = (int)res.ContentLength;
+            Invoke((MethodInvoker)delegate { progressBar.Maximum = (int)res.ContentLength; });
             int size;
             byte[] b = new byte[8192];
             while (cntned)
             {
                 size = fileST.Read(b, 0, b.Length);
 
-                progressBar.Value += size;
+                Invoke((MethodInvoker)delegate { progressBar.Value += size; });
                 if (size > 0)
                 {
                     stFile.Write(b, 0, size);
