@@ -2244,6 +2244,9 @@ namespace iTube
 
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ja-JP");
             System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture;
+            // Under Mono a message box shown from the download worker leaves a WinForms synchronization context on
+            // that pool thread, and network completions that later run there wait for ever; Windows leaves none.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             //ファイルのダウンロードパスを取得			
             DestinationPath = Directory.GetCurrentDirectory();
             DocPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);//ユーザのドキュメントフォルダー
