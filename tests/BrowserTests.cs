@@ -56,10 +56,24 @@ namespace iTube.Tests
                 AxWebBrowser browser = Ui.Get<AxWebBrowser>(form, "axWebBrowserMain");
                 string post = null;
                 browser.BeforeNavigate2 += (s, e) => { if (e.postData != null) post = Encoding.UTF8.GetString((byte[])e.postData); };
-                Ui.Get<TextBox>(form, "txtURL").Text = "http://www.nicovideo.jp/watch/sm1234";
+                TextBox url = Ui.Get<TextBox>(form, "txtURL");
+                url.Text = "http://www.nicovideo.jp/watch/sm1234";
                 Ui.Call(form, "BtnNavigate_Click", form, EventArgs.Empty);
-                Assert.Equal("https://secure.nicovideo.jp/secure/login.php", browser.LocationURL);
                 Assert.Equal("site=niconico&mail=test%40example.jp&password=secret&next_url=http://www.nicovideo.jp/watch/sm1234", post);
+                Assert.Equal("http://www.nicovideo.jp/watch/sm1234", url.Text);
+                Ui.Close(form);
+
+                // a refused login ends at the login form, and the next nicovideo page is not intercepted
+                Ui.Reset(Ui.Settings(Site.NicoMail, "wrong", "0"));
+                form = Ui.Open();
+                browser = Ui.Get<AxWebBrowser>(form, "axWebBrowserMain");
+                url = Ui.Get<TextBox>(form, "txtURL");
+                url.Text = "http://www.nicovideo.jp/watch/sm1234";
+                Ui.Call(form, "BtnNavigate_Click", form, EventArgs.Empty);
+                Assert.StartsWith("https://secure.nicovideo.jp/", url.Text);
+                Assert.Contains("cant_login", url.Text);
+                browser.Navigate("http://www.nicovideo.jp/watch/sm1234");
+                Assert.Equal("http://www.nicovideo.jp/watch/sm1234", url.Text);
                 Ui.Close(form);
             });
         }

@@ -1,11 +1,14 @@
 // Stand-in for Internet Explorer's ActiveX browser control (AxSHDocVw.AxWebBrowser, made on
 // Windows from shdocvw.dll). IE is a renderer that cannot be had here, so this plain control
 // keeps only what FormMain uses: it keeps a back/forward history and raises the control's events
-// in IE's order, but fetches and draws no page; it shows the current address as text.
+// in IE's order, but draws no page and fetches none, except that a navigation with form data is
+// posted (the site's answer decides where it ends); it shows the current address as text.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 
 namespace AxSHDocVw
@@ -49,8 +52,34 @@ namespace AxSHDocVw
                 return;
             }
             history.RemoveRange(current + 1, history.Count - current - 1);
-            history.Add(Convert.ToString(URL));
+            history.Add(PostData is byte[] ? Post(Convert.ToString(URL), (byte[])PostData, Convert.ToString(Headers)) : Convert.ToString(URL));
             Show(history.Count - 1);
+        }
+
+        /// <summary>
+        /// Posts form data as IE does, through the program's proxy and with the given header lines, and
+        /// returns the address the site's redirects end at; IE raises no BeforeNavigate2 for those.
+        /// </summary>
+        private static string Post(string url, byte[] data, string headers)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = "POST";
+            foreach (string line in headers.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] header = line.Split(new[] { ':' }, 2);
+                if (header[0].Trim().Equals("Content-Type", StringComparison.OrdinalIgnoreCase)) request.ContentType = header[1].Trim();
+                else request.Headers[header[0].Trim()] = header[1].Trim();
+            }
+            using (Stream body = request.GetRequestStream()) body.Write(data, 0, data.Length);
+            try
+            {
+                using (WebResponse response = request.GetResponse()) return response.ResponseUri.ToString();
+            }
+            catch (WebException e)
+            {
+                // an error page is still shown at the address the site led to
+                return e.Response != null ? e.Response.ResponseUri.ToString() : url;
+            }
         }
 
         public void GoBack()

@@ -213,6 +213,13 @@ namespace VideoSite
                 NameValueCollection form = HttpUtility.ParseQueryString(Encoding.ASCII.GetString(req.Body));
                 bool ok = form["mail"] == mail && form["password"] == password;
                 Response res = Response.Text(200, ok ? "<html><body>Logged in.</body></html>" : "<html><body>Could not log in.</body></html>");
+                if (form["next_url"] != null)
+                {
+                    // the browser's login: on to next_url (a path is on www.nicovideo.jp), or back to the form
+                    res.Status = 302;
+                    res.Headers.Add("Location: " + (ok ? new Uri(new Uri("http://www.nicovideo.jp"), form["next_url"]).ToString()
+                        : "https://secure.nicovideo.jp/secure/login_form?message=cant_login"));
+                }
                 res.Headers.Add("x-niconico-authflag: " + (ok ? "1" : "0"));
                 if (ok) res.Headers.Add("Set-Cookie: user_session=" + NewSession() + "; domain=.nicovideo.jp; path=/");
                 return res;
