@@ -1759,7 +1759,7 @@ namespace iTube
                     }
                     if (progressBar.Value > 0 && progressBar.Maximum > 0)
                         t = progressBar.Value * 100 / progressBar.Maximum;
-                    lblStatus.Text = t.ToString() + " % 完了";
+                    Invoke((MethodInvoker)delegate { lblStatus.Text = t.ToString() + " % 完了"; });
                 }
             }
             catch (System.Exception)
