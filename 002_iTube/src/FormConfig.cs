@@ -210,9 +210,10 @@ namespace iTube
         private void buttonSaveDir_Click(object sender, EventArgs e)
         {
             folderBrowserDialog1.SelectedPath = textBoxSaveDir.Text;
-            folderBrowserDialog1.ShowDialog();
-            // Also runs after a cancelled dialog, so the seeded path gains the separator too, e.g.
-            // C:\Video becomes C:\Video\.
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             if(!folderBrowserDialog1.SelectedPath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString())){ folderBrowserDialog1.SelectedPath += System.IO.Path.DirectorySeparatorChar; }
 
             textBoxSaveDir.Text = folderBrowserDialog1.SelectedPath;
@@ -226,7 +227,7 @@ namespace iTube
             FormMain.n_id = textBoxMail.Text;
             FormMain.n_pw = textBoxPassword.Text;
             if (radioButtonNico.Checked == true) { FormMain.homepage = "2"; }
-            else { FormMain.homepage = "0"; }
+            else if (radioButtonYouTube.Checked == true) { FormMain.homepage = "0"; }
         }
 
         private void FormConfig_Load(object sender, EventArgs e)
@@ -238,7 +239,7 @@ namespace iTube
             textBoxPassword.Text = FormMain.n_pw;
             ShowIcon = false;
             // homepage must hold an integer string, or int.Parse throws. A stored "1" checks
-            // neither button, and OK then saves "0".
+            // neither button, and OK then keeps it.
             switch (int.Parse(FormMain.homepage))
             {
                 case 0:
