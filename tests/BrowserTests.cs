@@ -59,7 +59,7 @@ namespace iTube.Tests
                 TextBox url = Ui.Get<TextBox>(form, "txtURL");
                 url.Text = "http://www.nicovideo.jp/watch/sm1234";
                 Ui.Call(form, "BtnNavigate_Click", form, EventArgs.Empty);
-                Assert.Equal("site=niconico&mail=test%40example.jp&password=secret&next_url=http://www.nicovideo.jp/watch/sm1234", post);
+                Assert.Equal("site=niconico&mail=test%40example.jp&password=secret&next_url=http%3a%2f%2fwww.nicovideo.jp%2fwatch%2fsm1234", post);
                 Assert.Equal("http://www.nicovideo.jp/watch/sm1234", url.Text);
                 Ui.Close(form);
 

@@ -2644,7 +2644,7 @@ namespace iTube
             {
                 postData += etcword;
             }
-            object Headers = "Content-Type: application/x-www-form-urlencoded\n\r";
+            object Headers = "Content-Type: application/x-www-form-urlencoded\r\n";
             object PostData = System.Text.Encoding.UTF8.GetBytes(postData);
 
             object Flags = "";
@@ -2957,7 +2957,7 @@ namespace iTube
 
                                             e.cancel = true;
 
-                                            niconicoLogin(n_id, n_pw, "&next_url=" + Uri.UnescapeDataString(e.uRL.ToString().Replace("search?ref=top&s=", "search/")));
+                                            niconicoLogin(n_id, n_pw, "&next_url=" + HttpUtility.UrlEncode(Uri.UnescapeDataString(e.uRL.ToString().Replace("search?ref=top&s=", "search/"))));
 
                                         }
                                         else if (e.uRL.ToString().IndexOf("?mypage_history") != -1)
@@ -3007,7 +3007,7 @@ namespace iTube
                                             e.cancel = true;
 
 
-                                            niconicoLogin(n_id, n_pw, "&next_url=" + e.uRL.ToString());
+                                            niconicoLogin(n_id, n_pw, "&next_url=" + HttpUtility.UrlEncode(e.uRL.ToString()));
                                         }
                                     }
 
@@ -3018,7 +3018,7 @@ namespace iTube
                                     mydShowMessage("5.5");
                                     e.cancel = true;
 
-                                    niconicoLogin(n_id, n_pw, "&next_url=" + Uri.UnescapeDataString(e.uRL.ToString()));
+                                    niconicoLogin(n_id, n_pw, "&next_url=" + HttpUtility.UrlEncode(Uri.UnescapeDataString(e.uRL.ToString())));
 
                                 }
                             }
