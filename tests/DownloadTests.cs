@@ -55,13 +55,20 @@ namespace iTube.Tests
             {
                 FormMain form = Open(ClipOne, Ui.Settings("", "", "0"));
                 List<string> statuses = new List<string>();
-                Ui.Get<Label>(form, "lblStatus").TextChanged += (s, e) => { lock (statuses) statuses.Add(((Label)s).Text); };
+                int offThread = 0;
+                Ui.Get<Label>(form, "lblStatus").TextChanged += (s, e) =>
+                {
+                    lock (statuses) statuses.Add(((Label)s).Text);
+                    if (((Label)s).InvokeRequired) offThread++;
+                };
                 Ui.Click(form, "ForIPhoneStandardSizeWideToolStripMenuItem", "ToiTunesToolStripMenuItem_Click");
                 Ui.WaitFor(() => Ui.Status(form) == "完了しました!");
                 string movie = Only("movie", "Clip One*.mp4");
                 Assert.Contains("codec_name=h264|width=480|height=270", Site.Probe(movie));
                 Assert.Contains("duration=5.0", Site.Probe(movie));
                 Assert.Contains(movie, File.ReadAllLines(Site.LibraryList));
+                // the worker changes the window through the window's own thread
+                Assert.Equal(0, offThread);
                 lock (statuses)
                 {
                     Assert.Contains("Download リンクを取得しています...", statuses);

@@ -143,20 +143,14 @@ namespace iTube.Tests
             {
                 Ui.Reset(Ui.Settings("", "", "0"));
                 FormMain form = Ui.Open();
-                // the first conversion is held as it starts, until キャンセル has been clicked
-                bool held = false;
-                using (ManualResetEvent clicked = new ManualResetEvent(false))
+                // キャンセル is clicked as the first conversion starts; the worker waits while the window shows its status
+                bool clicked = false;
+                Ui.Get<Label>(form, "lblStatus").TextChanged += (s, e) =>
                 {
-                    Ui.Get<Label>(form, "lblStatus").TextChanged += (s, e) =>
-                    {
-                        if (!held && ((Label)s).Text == "Converting...") { held = true; clicked.WaitOne(30000); }
-                    };
-                    Request(form, ClipOne, "ForIPadHighQualitySizeNomalToolStripMenuItem");
-                    Request(form, ClipTwo, "ToiTunesStandardQualityToolStripMenuItem");
-                    Ui.WaitFor(() => held);
-                    Ui.Call(form, "BtnCancel_Click", form, EventArgs.Empty);
-                    clicked.Set();
-                }
+                    if (!clicked && ((Label)s).Text == "Converting...") { clicked = true; Ui.Call(form, "BtnCancel_Click", form, EventArgs.Empty); }
+                };
+                Request(form, ClipOne, "ForIPadHighQualitySizeNomalToolStripMenuItem");
+                Request(form, ClipTwo, "ToiTunesStandardQualityToolStripMenuItem");
                 Ui.WaitFor(() => Ui.Showed("中止しました"));
                 Ui.WaitFor(() => Ui.Showed("完了しました!") && LogUrls(form).Length == 1);
                 Assert.Equal(new[] { ClipTwo }, LogUrls(form));

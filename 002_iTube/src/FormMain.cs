@@ -48,7 +48,7 @@ namespace iTube
         public static String homepage;
 
         public FormConfig formConfig;
-        Boolean cntned = false;
+        volatile Boolean cntned = false;
         static System.Threading.Mutex mutex;
         private delegate void doConvertDelegate();
 
@@ -1444,7 +1444,7 @@ namespace iTube
         }
 
 		private string getFLVRequest(string pageURL,int movQuality){
-            lblStatus.Text = m_ResourceManager.GetString("GettingLink");
+            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("GettingLink"); });
 
             CookieCollection AccessCookie;
 
@@ -1460,7 +1460,7 @@ namespace iTube
             #region Youtubeのログインとページ再取得
             if (result.IndexOf("logging in") > -1)
             {
-                lblStatus.Text = m_ResourceManager.GetString("MatureContent");
+                Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("MatureContent"); });
 
                 /* ログインページへPOST
                       * Set-Cookie:SID、LOGIN_INFO */
@@ -1491,7 +1491,7 @@ namespace iTube
                 streamReader = new System.IO.StreamReader(res.GetResponseStream());
                 result = streamReader.ReadToEnd();
 
-                lblStatus.Text = m_ResourceManager.GetString("MatureContentConfirming");
+                Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("MatureContentConfirming"); });
                 // 年齢制限確認 ページのPOST
                 req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://www.youtube.com/verify_age?next_url=" + System.Web.HttpUtility.UrlEncode(pageURL));
 
@@ -1551,7 +1551,7 @@ namespace iTube
 			}catch(System.Exception){
 				mv_time = 0;
 			}
-			lblStatus.Text = m_ResourceManager.GetString("Downloading");
+			Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloading"); });
 
             //URLエンコードされたデータはurl_encoded_fmt_stream_mapにある 
             m = Regex.Match(result, "url_encoded_fmt_stream_map.*itag=[0-9][0-9]?", RegexOptions.Compiled);
@@ -1703,7 +1703,7 @@ namespace iTube
 			}
 			stFile.Close();
 			fileST.Close();
-			lblStatus.Text = m_ResourceManager.GetString("Downloaded");
+			Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloaded"); });
 			return FLV_Name;
 		}
 		private void setGUI(bool enabled){
@@ -1725,7 +1725,7 @@ namespace iTube
             try
             {
                 /*標準出力をキャプチャ*/
-                lblStatus.Text = m_ResourceManager.GetString("Converting");
+                Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Converting"); });
                 StreamReader srStdOut = process.StandardError;
 
                 Invoke((MethodInvoker)delegate { progressBar.Maximum = mv_time; });
@@ -1757,9 +1757,12 @@ namespace iTube
                     {
                         Invoke((MethodInvoker)delegate { progressBar.Value = int.Parse(m2.Groups[1].Value); });
                     }
-                    if (progressBar.Value > 0 && progressBar.Maximum > 0)
-                        t = progressBar.Value * 100 / progressBar.Maximum;
-                    Invoke((MethodInvoker)delegate { lblStatus.Text = t.ToString() + " % 完了"; });
+                    Invoke((MethodInvoker)delegate
+                    {
+                        if (progressBar.Value > 0 && progressBar.Maximum > 0)
+                            t = progressBar.Value * 100 / progressBar.Maximum;
+                        lblStatus.Text = t.ToString() + " % 完了";
+                    });
                 }
             }
             catch (System.Exception)
@@ -1813,10 +1816,13 @@ namespace iTube
             }
             this.cntned = true;
             bDownloadFmt22 = false;
-            listViewList.BeginUpdate();
-            listViewList.Items[0].BackColor = Color.FromArgb(223, 237, 255);
-            listViewList.Items[0].ImageIndex = 3;
-            listViewList.EndUpdate();
+            Invoke((MethodInvoker)delegate
+            {
+                listViewList.BeginUpdate();
+                listViewList.Items[0].BackColor = Color.FromArgb(223, 237, 255);
+                listViewList.Items[0].ImageIndex = 3;
+                listViewList.EndUpdate();
+            });
             try
             {
                 string[] gb = surl.Split('/');
@@ -1841,32 +1847,38 @@ namespace iTube
                 {
                     MessageBox.Show("無効なURLです");
                     Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                    this.setGUI(true);
+                    Invoke((MethodInvoker)delegate { this.setGUI(true); });
 
-                    listViewList.BeginUpdate();
-                    listViewList.Items[0].Remove();
-                    listViewList.EndUpdate();
-                    if (listViewList.Items.Count >= 1)
+                    Invoke((MethodInvoker)delegate
                     {
-                        doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                        doConvertDg.BeginInvoke(null, null);
-                    }
+                        listViewList.BeginUpdate();
+                        listViewList.Items[0].Remove();
+                        listViewList.EndUpdate();
+                        if (listViewList.Items.Count >= 1)
+                        {
+                            doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                            doConvertDg.BeginInvoke(null, null);
+                        }
+                    });
                     FLV_Name = "";
 				    return;
                 }
                 if (!cntned)
                 {
                     Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                    lblStatus.Text = "中止しました";
-                    this.setGUI(true);
-                    listViewList.BeginUpdate();
-                    listViewList.Items[0].Remove();
-                    listViewList.EndUpdate();
-                    if (listViewList.Items.Count >= 1)
+                    Invoke((MethodInvoker)delegate { lblStatus.Text = "中止しました"; });
+                    Invoke((MethodInvoker)delegate { this.setGUI(true); });
+                    Invoke((MethodInvoker)delegate
                     {
-                        doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                        doConvertDg.BeginInvoke(null, null);
-                    }
+                        listViewList.BeginUpdate();
+                        listViewList.Items[0].Remove();
+                        listViewList.EndUpdate();
+                        if (listViewList.Items.Count >= 1)
+                        {
+                            doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                            doConvertDg.BeginInvoke(null, null);
+                        }
+                    });
                     return;
                 }
 
@@ -1874,13 +1886,13 @@ namespace iTube
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString());
-                lblStatus.Text = m_ResourceManager.GetString("ErrorFailedToDownload");
-                this.setGUI(true);
+                Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorFailedToDownload"); });
+                Invoke((MethodInvoker)delegate { this.setGUI(true); });
                 return;
             }
 
 			try{
-				lblStatus.Text = m_ResourceManager.GetString("StartingConversion");
+				Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("StartingConversion"); });
 				Invoke((MethodInvoker)delegate { progressBar.Maximum = (int)(new System.IO.FileInfo(this.FLVPath).Length); });
 				Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
 				switch (int.Parse(listViewList.Items[0].SubItems[3].Text)){
@@ -1923,24 +1935,27 @@ namespace iTube
                             }
                         }
                         Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                        this.setGUI(true);
-                        lblStatus.Text = "中止しました";
-                        listViewList.BeginUpdate();
-                        listViewList.Items[0].Remove();
-                        listViewList.EndUpdate();
-                        if (listViewList.Items.Count >= 1)
+                        Invoke((MethodInvoker)delegate { this.setGUI(true); });
+                        Invoke((MethodInvoker)delegate { lblStatus.Text = "中止しました"; });
+                        Invoke((MethodInvoker)delegate
                         {
-                            doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                            doConvertDg.BeginInvoke(null, null);
-                        }
+                            listViewList.BeginUpdate();
+                            listViewList.Items[0].Remove();
+                            listViewList.EndUpdate();
+                            if (listViewList.Items.Count >= 1)
+                            {
+                                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                                doConvertDg.BeginInvoke(null, null);
+                            }
+                        });
                         return;
                     }
                 }
 			}catch(System.Exception)
             {
-				lblStatus.Text = m_ResourceManager.GetString("ErrorConverting");
+				Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorConverting"); });
 				Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-				this.setGUI(true);
+				Invoke((MethodInvoker)delegate { this.setGUI(true); });
 				return;
 			}
 			switch (int.Parse(listViewList.Items[0].SubItems[3].Text))
@@ -1968,20 +1983,20 @@ namespace iTube
 		                }
 		            }
 		            File.Move(FLVPath + ".mp4",itunes_pass + MovDir + FLV_Name + ".mp4");
-		            lblStatus.Text = m_ResourceManager.GetString("Importing");
+		            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Importing"); });
 
                     import.StartInfo.Arguments = "\"" + itunes_pass + MovDir + FLV_Name + ".mp4" + "\"";
 					import.Start();
 					if(import.StandardOutput.ReadToEnd().Equals("ok")){
-						lblStatus.Text = m_ResourceManager.GetString("Done");
+						Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
 						import.Close();
                     }
                     else
                     {
-                        lblStatus.Text = m_ResourceManager.GetString("ErrorImporting");
+                        Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorImporting"); });
 						import.Close();
 					}
-                    this.Focus();
+                    Invoke((MethodInvoker)delegate { this.Focus(); });
                     break;
                 case MOV_CONVERT_TYPE_MP3_TO_ITUNES :
 		            while(true){
@@ -1993,19 +2008,19 @@ namespace iTube
 		                }
 		            }
 		            File.Move(FLVPath + ".mp3",itunes_pass + MusicDir + FLV_Name + ".mp3");
-		            lblStatus.Text = m_ResourceManager.GetString("Importing");
+		            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Importing"); });
                     import.StartInfo.Arguments = "\"" + itunes_pass + MusicDir + FLV_Name + ".mp3" + "\"";
 					import.Start();
 					if(import.StandardOutput.ReadToEnd().Equals("ok")){
-						lblStatus.Text = m_ResourceManager.GetString("Done");
+						Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
 						import.Close();
                     }
                     else
                     {
-                        lblStatus.Text = m_ResourceManager.GetString("ErrorImporting");
+                        Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorImporting"); });
 						import.Close();
 					}
-                    this.Focus();
+                    Invoke((MethodInvoker)delegate { this.Focus(); });
                     break;
                 case MOV_CONVERT_TYPE_MP3_TO_ITUNES2 :
 		            while(true){
@@ -2017,137 +2032,152 @@ namespace iTube
 		                }
 		            }
 		            File.Move(FLVPath + ".mp3",itunes_pass + MusicDir + FLV_Name + ".mp3");
-		            lblStatus.Text = m_ResourceManager.GetString("Importing");
+		            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Importing"); });
                     import.StartInfo.Arguments = "\"" + itunes_pass + MusicDir + FLV_Name + ".mp3" + "\"";
 					import.Start();
 					if(import.StandardOutput.ReadToEnd().Equals("ok")){
-						lblStatus.Text = m_ResourceManager.GetString("Done");
+						Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
 						import.Close();
                     }
                     else
                     {
-                        lblStatus.Text = m_ResourceManager.GetString("ErrorImporting");
+                        Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorImporting"); });
 						import.Close();
 					}
-                    this.Focus();
+                    Invoke((MethodInvoker)delegate { this.Focus(); });
                     break;
                 case MOV_CONVERT_TYPE_MP1:
                     if (File.Exists(listViewList.Items[0].SubItems[4].Text))
                     {
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
-                            lblStatus.Text = m_ResourceManager.GetString("Done");
+                            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                             Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                            this.setGUI(true);
+                            Invoke((MethodInvoker)delegate { this.setGUI(true); });
 
-                            listViewList.BeginUpdate();
-                            listViewList.Items[0].Remove();
-                            listViewList.EndUpdate();
-                            if (listViewList.Items.Count >= 1)
+                            Invoke((MethodInvoker)delegate
                             {
-                                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                                doConvertDg.BeginInvoke(null, null);
-                            }
+                                listViewList.BeginUpdate();
+                                listViewList.Items[0].Remove();
+                                listViewList.EndUpdate();
+                                if (listViewList.Items.Count >= 1)
+                                {
+                                    doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                                    doConvertDg.BeginInvoke(null, null);
+                                }
+                            });
                             return;
                         }
                         else
                         { }
                     }
                     File.Move(FLVPath + ".flv", listViewList.Items[0].SubItems[4].Text);
-                    lblStatus.Text = m_ResourceManager.GetString("Done");
+                    Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                     break;
                 case MOV_CONVERT_TYPE_MP3_TO_FILE :
                     if (File.Exists(listViewList.Items[0].SubItems[4].Text))
                     {
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
-                            lblStatus.Text = m_ResourceManager.GetString("Done");
+                            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                             Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                            this.setGUI(true);
+                            Invoke((MethodInvoker)delegate { this.setGUI(true); });
 
-                            listViewList.BeginUpdate();
-                            listViewList.Items[0].Remove();
-                            listViewList.EndUpdate();
-                            if (listViewList.Items.Count >= 1)
+                            Invoke((MethodInvoker)delegate
                             {
-                                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                                doConvertDg.BeginInvoke(null, null);
-                            }
+                                listViewList.BeginUpdate();
+                                listViewList.Items[0].Remove();
+                                listViewList.EndUpdate();
+                                if (listViewList.Items.Count >= 1)
+                                {
+                                    doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                                    doConvertDg.BeginInvoke(null, null);
+                                }
+                            });
                             return;
                         }
                         else
                         { }
                     }
 					File.Move(FLVPath + ".mp3",listViewList.Items[0].SubItems[4].Text);
-                    lblStatus.Text = m_ResourceManager.GetString("Done");
+                    Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                     break;
 				case MOV_CONVERT_TYPE_MP3_TO_FILE2 :
                     if (File.Exists(listViewList.Items[0].SubItems[4].Text))
                     {
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
-                            lblStatus.Text = m_ResourceManager.GetString("Done");
+                            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                             Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                            this.setGUI(true);
+                            Invoke((MethodInvoker)delegate { this.setGUI(true); });
 
-                            listViewList.BeginUpdate();
-                            listViewList.Items[0].Remove();
-                            listViewList.EndUpdate();
-                            if (listViewList.Items.Count >= 1)
+                            Invoke((MethodInvoker)delegate
                             {
-                                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                                doConvertDg.BeginInvoke(null, null);
-                            }
+                                listViewList.BeginUpdate();
+                                listViewList.Items[0].Remove();
+                                listViewList.EndUpdate();
+                                if (listViewList.Items.Count >= 1)
+                                {
+                                    doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                                    doConvertDg.BeginInvoke(null, null);
+                                }
+                            });
                             return;
                         }
                         else
                         { }
                     }
 					File.Move(FLVPath + ".mp3",listViewList.Items[0].SubItems[4].Text);
-                    lblStatus.Text = m_ResourceManager.GetString("Done");
+                    Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
 					break;
                 case MOV_CONVERT_TYPE_MP4_TO_FILE:
                     if (File.Exists(listViewList.Items[0].SubItems[4].Text))
                     {
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
-                            lblStatus.Text = m_ResourceManager.GetString("Done");
+                            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                             Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                            this.setGUI(true);
+                            Invoke((MethodInvoker)delegate { this.setGUI(true); });
 
-                            listViewList.BeginUpdate();
-                            listViewList.Items[0].Remove();
-                            listViewList.EndUpdate();
-                            if (listViewList.Items.Count >= 1)
+                            Invoke((MethodInvoker)delegate
                             {
-                                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                                doConvertDg.BeginInvoke(null, null);
-                            }
+                                listViewList.BeginUpdate();
+                                listViewList.Items[0].Remove();
+                                listViewList.EndUpdate();
+                                if (listViewList.Items.Count >= 1)
+                                {
+                                    doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                                    doConvertDg.BeginInvoke(null, null);
+                                }
+                            });
                             return;
                         }
                         else
                         { }
                     }
 					File.Move(FLVPath + ".mp4",listViewList.Items[0].SubItems[4].Text);
-					lblStatus.Text = m_ResourceManager.GetString("Done");
+					Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
 					break;
                 case MOV_CONVERT_TYPE_NO_CONVERT:
                     if (File.Exists(listViewList.Items[0].SubItems[4].Text))
                     {
                         if (DelFile(listViewList.Items[0].SubItems[4].Text) == "NG")
                         {
-                            lblStatus.Text = m_ResourceManager.GetString("Done");
+                            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
                             Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-                            this.setGUI(true);
+                            Invoke((MethodInvoker)delegate { this.setGUI(true); });
 
-                            listViewList.BeginUpdate();
-                            listViewList.Items[0].Remove();
-                            listViewList.EndUpdate();
-                            if (listViewList.Items.Count >= 1)
+                            Invoke((MethodInvoker)delegate
                             {
-                                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                                doConvertDg.BeginInvoke(null, null);
-                            }
+                                listViewList.BeginUpdate();
+                                listViewList.Items[0].Remove();
+                                listViewList.EndUpdate();
+                                if (listViewList.Items.Count >= 1)
+                                {
+                                    doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                                    doConvertDg.BeginInvoke(null, null);
+                                }
+                            });
                             return;
                         }
                         else
@@ -2161,23 +2191,26 @@ namespace iTube
                     {
                         File.Move(FLVPath, Path.ChangeExtension(listViewList.Items[0].SubItems[4].Text, ".flv"));
                     }
-					lblStatus.Text = m_ResourceManager.GetString("Done");
+					Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
 					break;
 				default:
 					break;
 			}
 					
 			Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
-			this.setGUI(true);
-            listViewList.BeginUpdate();
-            listViewList.Items[0].Remove();
-            listViewList.EndUpdate();
-            AddLog(FLV_Name, surl);
-            if (listViewList.Items.Count >= 1)
+			Invoke((MethodInvoker)delegate { this.setGUI(true); });
+            Invoke((MethodInvoker)delegate
             {
-                doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
-                doConvertDg.BeginInvoke(null, null);
-            }
+                listViewList.BeginUpdate();
+                listViewList.Items[0].Remove();
+                listViewList.EndUpdate();
+                AddLog(FLV_Name, surl);
+                if (listViewList.Items.Count >= 1)
+                {
+                    doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                    doConvertDg.BeginInvoke(null, null);
+                }
+            });
 		}
 
         /// <summary>
@@ -2704,7 +2737,7 @@ namespace iTube
 
         private string getSFLVRequest(string pageURL)
         {
-            lblStatus.Text = m_ResourceManager.GetString("GettingLink");
+            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("GettingLink"); });
             // cookie
 
             System.Net.CookieContainer container;
@@ -2769,7 +2802,7 @@ namespace iTube
             FLV_Name = FLV_Name.Replace("&amp_", "&");
             FLV_Name = FLV_Name.Replace("&#39_", "'");
             FLV_Name = ValidFileName(FLV_Name); ;
-            lblStatus.Text = m_ResourceManager.GetString("Downloading");
+            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloading"); });
 
             //レスポンスデータを解析
             m = Regex.Match(pageURL, @"watch/(.+?)$", RegexOptions.Compiled);
@@ -2844,7 +2877,7 @@ namespace iTube
             }
             stFile.Close();
             fileST.Close();
-            lblStatus.Text = m_ResourceManager.GetString("Downloaded");
+            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloaded"); });
           
             return FLV_Name;
         }
