@@ -1688,21 +1688,24 @@ namespace iTube
 			Stream fileST = res.GetResponseStream();
 			FLVPath = Path.GetTempFileName();
 			Stream stFile = File.OpenWrite(FLVPath);
-			Invoke((MethodInvoker)delegate { progressBar.Maximum=(int)res.ContentLength; });
-			int size;
-			byte[] b = new byte[8192];
-			while (cntned)
-			{
-				size = fileST.Read( b, 0, b.Length );
-				Invoke((MethodInvoker)delegate { progressBar.Value += size; });
-				if( size > 0 ){
-					stFile.Write( b, 0, size );
-				}else{
-					break;
+			try {
+				Invoke((MethodInvoker)delegate { progressBar.Maximum=(int)res.ContentLength; });
+				int size;
+				byte[] b = new byte[8192];
+				while (cntned)
+				{
+					size = fileST.Read( b, 0, b.Length );
+					Invoke((MethodInvoker)delegate { progressBar.Value += size; });
+					if( size > 0 ){
+						stFile.Write( b, 0, size );
+					}else{
+						break;
+					}
 				}
+			} finally {
+				stFile.Close();
+				fileST.Close();
 			}
-			stFile.Close();
-			fileST.Close();
 			Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloaded"); });
 			return FLV_Name;
 		}
@@ -1737,6 +1740,12 @@ namespace iTube
                     if (!cntned)
                     {
                         return;
+                    }
+                    // stderr has ended but the transcoder is still finishing its output file
+                    if (s == null)
+                    {
+                        process.WaitForExit();
+                        continue;
                     }
 
                     if (getDuration)
@@ -2858,25 +2867,31 @@ namespace iTube
             Stream fileST = res.GetResponseStream();
             FLVPath = Path.GetTempFileName();
             Stream stFile = File.OpenWrite(FLVPath);
-            Invoke((MethodInvoker)delegate { progressBar.Maximum = (int)res.ContentLength; });
-            int size;
-            byte[] b = new byte[8192];
-            while (cntned)
+            try
             {
-                size = fileST.Read(b, 0, b.Length);
+                Invoke((MethodInvoker)delegate { progressBar.Maximum = (int)res.ContentLength; });
+                int size;
+                byte[] b = new byte[8192];
+                while (cntned)
+                {
+                    size = fileST.Read(b, 0, b.Length);
 
-                Invoke((MethodInvoker)delegate { progressBar.Value += size; });
-                if (size > 0)
-                {
-                    stFile.Write(b, 0, size);
-                }
-                else
-                {
-                    break;
+                    Invoke((MethodInvoker)delegate { progressBar.Value += size; });
+                    if (size > 0)
+                    {
+                        stFile.Write(b, 0, size);
+                    }
+                    else
+                    {
+                        break;
+                    }
                 }
             }
-            stFile.Close();
-            fileST.Close();
+            finally
+            {
+                stFile.Close();
+                fileST.Close();
+            }
             Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloaded"); });
           
             return FLV_Name;
