@@ -351,7 +351,8 @@ namespace VideoSite
             long length = res.FilePath != null ? new FileInfo(res.FilePath).Length : res.Body.Length;
             StringBuilder head = new StringBuilder();
             head.Append("HTTP/1.1 " + res.Status + " " + (res.Status == 200 ? "OK" : "Error") + "\r\n");
-            head.Append("Content-Type: " + res.ContentType + "\r\nContent-Length: " + length + "\r\nConnection: close\r\n");
+            // Mono's client reads Proxy-Connection, not Connection, from a server it reaches through a proxy
+            head.Append("Content-Type: " + res.ContentType + "\r\nContent-Length: " + length + "\r\nConnection: close\r\nProxy-Connection: close\r\n");
             foreach (string h in res.Headers) head.Append(h + "\r\n");
             head.Append("\r\n");
             byte[] bytes = Encoding.UTF8.GetBytes(head.ToString());
