@@ -172,6 +172,16 @@ namespace iTube.Tests
                 Assert.True(Ui.Said("ログインできませんでした。"));
                 Assert.Empty(Directory.GetFiles(Path.Combine(Site.DocPath, "music")));
                 Ui.Close(form);
+
+                // a video file the site does not give: its error is shown and nothing is saved as the video
+                Site.Tool("ln", "-sf /nonexistent \"" + Path.Combine(Site.Home, "media", "smGone.nico.Gone.flv") + "\"");
+                form = Open("http://www.nicovideo.jp/watch/smGone", Ui.Settings(Site.NicoMail, Site.NicoPassword, "0"));
+                Ui.Click(form, "ForIPodStandardSizeNomalToolStripMenuItem", "ToiTunesToolStripMenuItem_Click");
+                Ui.WaitFor(() => Ui.Status(form) == "中止しました");
+                Assert.True(Ui.Said("(404)"));
+                Assert.Empty(Directory.GetFiles(Path.Combine(Site.DocPath, "movie")));
+                Assert.False(File.Exists(Site.LibraryList));
+                Ui.Close(form);
             });
         }
 

@@ -69,6 +69,14 @@ namespace iTube.Tests
                 Ui.WaitFor(() => list.Items.Count == 0 && LogUrls(form).Length == 1);
                 Assert.Equal(new[] { ClipOne }, LogUrls(form));
 
+                // a download that fails says so, and the next item still runs
+                Request(form, "http://www.youtube.com/watch?v=ytMissing99", "ToiTunesStandardQualityToolStripMenuItem");
+                Request(form, ClipTwo, "ToiTunesStandardQualityToolStripMenuItem");
+                Ui.WaitFor(() => list.Items.Count == 0 && LogUrls(form).Length == 2);
+                Assert.True(Ui.Said("(404)"));
+                Assert.True(Ui.Showed("エラー: ダウンロードに失敗しました。"));
+                Assert.Equal(new[] { ClipOne, ClipTwo }, LogUrls(form));
+
                 // the high-quality items are offered for YouTube only
                 Ui.Get<TextBox>(form, "txtURL").Text = "http://www.nicovideo.jp/watch/sm1234";
                 Ui.Call(form, "button1_Click", form, EventArgs.Empty);

@@ -1897,6 +1897,17 @@ namespace iTube
                 MessageBox.Show(e.ToString());
                 Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorFailedToDownload"); });
                 Invoke((MethodInvoker)delegate { this.setGUI(true); });
+                Invoke((MethodInvoker)delegate
+                {
+                    listViewList.BeginUpdate();
+                    listViewList.Items[0].Remove();
+                    listViewList.EndUpdate();
+                    if (listViewList.Items.Count >= 1)
+                    {
+                        doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+                        doConvertDg.BeginInvoke(null, null);
+                    }
+                });
                 return;
             }
 
@@ -1965,6 +1976,17 @@ namespace iTube
 				Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("ErrorConverting"); });
 				Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
 				Invoke((MethodInvoker)delegate { this.setGUI(true); });
+				Invoke((MethodInvoker)delegate
+				{
+					listViewList.BeginUpdate();
+					listViewList.Items[0].Remove();
+					listViewList.EndUpdate();
+					if (listViewList.Items.Count >= 1)
+					{
+						doConvertDelegate doConvertDg = new doConvertDelegate(doConvert);
+						doConvertDg.BeginInvoke(null, null);
+					}
+				});
 				return;
 			}
 			switch (int.Parse(listViewList.Items[0].SubItems[3].Text))
@@ -2853,6 +2875,8 @@ namespace iTube
             catch (System.Exception egetFLV)
             {
                 System.Windows.Forms.MessageBox.Show(egetFLV.ToString());
+                cntned = false;
+                return "error";
             }
 
             try
@@ -2863,6 +2887,8 @@ namespace iTube
             catch (System.Exception egetFLV)
             {
                 System.Windows.Forms.MessageBox.Show(egetFLV.ToString());
+                cntned = false;
+                return "error";
             }
             Stream fileST = res.GetResponseStream();
             FLVPath = Path.GetTempFileName();

@@ -348,7 +348,17 @@ namespace VideoSite
 
         static void Write(Stream stream, Response res)
         {
-            long length = res.FilePath != null ? new FileInfo(res.FilePath).Length : res.Body.Length;
+            // a media file that cannot be opened is answered as missing, before any header is sent
+            FileStream file = null;
+            try
+            {
+                if (res.FilePath != null) file = File.OpenRead(res.FilePath);
+            }
+            catch (IOException)
+            {
+                res = Response.Text(404, "No such file.");
+            }
+            long length = file != null ? file.Length : res.Body.Length;
             StringBuilder head = new StringBuilder();
             head.Append("HTTP/1.1 " + res.Status + " " + (res.Status == 200 ? "OK" : "Error") + "\r\n");
             // Mono's client reads Proxy-Connection, not Connection, from a server it reaches through a proxy
@@ -357,9 +367,9 @@ namespace VideoSite
             head.Append("\r\n");
             byte[] bytes = Encoding.UTF8.GetBytes(head.ToString());
             stream.Write(bytes, 0, bytes.Length);
-            if (res.FilePath != null)
+            if (file != null)
             {
-                using (FileStream file = File.OpenRead(res.FilePath)) file.CopyTo(stream);
+                using (file) file.CopyTo(stream);
             }
             else
             {
