@@ -14,6 +14,7 @@ trap '[ -n "$site" ] && kill "$site" 2>/dev/null; rm -rf "$work"' EXIT
 export XDG_CONFIG_HOME="$work/config"
 mkdir -p "$XDG_CONFIG_HOME"
 bash "$top/stubs/videosite/cert.sh" "$work"
+: > "$work/site.log"  # made first: the loop below may read it before the background job opens it
 mono "$top/bin/videosite.exe" 0 "$media" "$work/cert.pfx" "${2:-}" "${3:-}" > "$work/site.log" 2>&1 &
 site=$!
 port=
