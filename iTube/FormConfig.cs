@@ -223,7 +223,7 @@ namespace iTube
         {
             // Reads the folder dialog rather than the text box; Load seeds it, so the stored
             // folder survives when the user never browses.
-            FormMain.itunes_pass = folderBrowserDialog1.SelectedPath;
+            FormMain.itunes_path = folderBrowserDialog1.SelectedPath;
             FormMain.n_id = textBoxMail.Text;
             FormMain.n_pw = textBoxPassword.Text;
             if (radioButtonNico.Checked == true) { FormMain.homepage = "2"; }
@@ -233,8 +233,8 @@ namespace iTube
         private void FormConfig_Load(object sender, EventArgs e)
         {
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            textBoxSaveDir.Text = FormMain.itunes_pass;
-            folderBrowserDialog1.SelectedPath = FormMain.itunes_pass;
+            textBoxSaveDir.Text = FormMain.itunes_path;
+            folderBrowserDialog1.SelectedPath = FormMain.itunes_path;
             textBoxMail.Text = FormMain.n_id;
             textBoxPassword.Text = FormMain.n_pw;
             ShowIcon = false;

@@ -44,11 +44,11 @@ namespace iTube
 
         public static String n_id;
         public static String n_pw;
-        public static String itunes_pass;
+        public static String itunes_path;
         public static String homepage;
 
         public FormConfig formConfig;
-        volatile Boolean cntned = false;
+        volatile Boolean running = false;
         static System.Threading.Mutex mutex;
         private delegate void doConvertDelegate();
 
@@ -312,7 +312,7 @@ namespace iTube
             this.btnGo.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnGo.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolTip1.SetToolTip(this.btnGo, "現在のページの動画を取得します。");
-            this.btnGo.Click += new System.EventHandler(this.button1_Click);
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
             // 
             // txtURL
             // 
@@ -563,7 +563,7 @@ namespace iTube
             this.BtnStop.TabStop = false;
             this.toolTip1.SetToolTip(this.BtnStop, "ページの読み込みを中止します。");
             this.BtnStop.UseVisualStyleBackColor = true;
-            this.BtnStop.Click += new System.EventHandler(this.BtnStop_Click_1);
+            this.BtnStop.Click += new System.EventHandler(this.BtnStop_Click);
             // 
             // BtnPrev
             // 
@@ -1564,7 +1564,7 @@ namespace iTube
             string fmt_url18 = "";
             string fmt_url22 = "";
             string fmt_url35 = "";
-            string fmt_url36 = "";
+            string fmt_url37 = "";
             string fmt_url34 = "";
             string fmt_url5 = "";
             
@@ -1573,10 +1573,10 @@ namespace iTube
                 fmt_list[i] = fmt_list[i].Replace("url=","");
                 if (fmt_list[i].Contains("itag=37"))
                 {
-                    fmt_url36 = System.Web.HttpUtility.UrlDecode(fmt_list[i]);
-                    if (fmt_url36.IndexOf("&type=") > 0)
+                    fmt_url37 = System.Web.HttpUtility.UrlDecode(fmt_list[i]);
+                    if (fmt_url37.IndexOf("&type=") > 0)
                     {
-                        fmt_url36 = fmt_url36.Substring(0, fmt_url36.IndexOf("&type="));
+                        fmt_url37 = fmt_url37.Substring(0, fmt_url37.IndexOf("&type="));
                     }
                 }
                 else if (fmt_list[i].Contains("itag=22"))
@@ -1628,7 +1628,7 @@ namespace iTube
 
                 try
                 {
-                    req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(fmt_url36);
+                    req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(fmt_url37);
                     res = (System.Net.HttpWebResponse)req.GetResponse();
                 }
                 catch (Exception)
@@ -1692,7 +1692,7 @@ namespace iTube
 				Invoke((MethodInvoker)delegate { progressBar.Maximum=(int)res.ContentLength; });
 				int size;
 				byte[] b = new byte[8192];
-				while (cntned)
+				while (running)
 				{
 					size = fileST.Read( b, 0, b.Length );
 					Invoke((MethodInvoker)delegate { progressBar.Value += size; });
@@ -1737,7 +1737,7 @@ namespace iTube
 
                 while (((s = srStdOut.ReadLine()) != null) | !(process.HasExited))
                 {
-                    if (!cntned)
+                    if (!running)
                     {
                         return;
                     }
@@ -1823,7 +1823,7 @@ namespace iTube
             {
                 size = " ";
             }
-            this.cntned = true;
+            this.running = true;
             bDownloadFmt22 = false;
             Invoke((MethodInvoker)delegate
             {
@@ -1834,11 +1834,11 @@ namespace iTube
             });
             try
             {
-                string[] gb = surl.Split('/');
+                string[] urlParts = surl.Split('/');
                 switch (Int32.Parse(listViewList.Items[0].SubItems[2].Text))
                 {
                     case 0:
-                        FLV_Name = getFLVRequest("/" + gb[gb.Length - 1], mvqual);
+                        FLV_Name = getFLVRequest("/" + urlParts[urlParts.Length - 1], mvqual);
                         break;
                     case 1:
                         FLV_Name = "googlevideo";
@@ -1847,7 +1847,7 @@ namespace iTube
                         FLV_Name = getSFLVRequest(surl);
                         break;
                     default:
-                        FLV_Name = getFLVRequest("/" + gb[gb.Length - 1], mvqual);
+                        FLV_Name = getFLVRequest("/" + urlParts[urlParts.Length - 1], mvqual);
                         break;
                 }
 
@@ -1872,7 +1872,7 @@ namespace iTube
                     FLV_Name = "";
 				    return;
                 }
-                if (!cntned)
+                if (!running)
                 {
                     Invoke((MethodInvoker)delegate { progressBar.Value = 0; });
                     Invoke((MethodInvoker)delegate { lblStatus.Text = "中止しました"; });
@@ -1945,7 +1945,7 @@ namespace iTube
                 {
                     process.Start();
                     readStdOut();
-                    if (!cntned)
+                    if (!running)
                     {
                         if (process != null)
                         {
@@ -1992,31 +1992,31 @@ namespace iTube
 			switch (int.Parse(listViewList.Items[0].SubItems[3].Text))
             {
                 case MOV_CONVERT_TYPE_MP4_TO_ITUNES :
-					if(!Directory.Exists(itunes_pass + MovDir)){
-						Directory.CreateDirectory(itunes_pass + MovDir);
+					if(!Directory.Exists(itunes_path + MovDir)){
+						Directory.CreateDirectory(itunes_path + MovDir);
 					}
 					break;
 				case MOV_CONVERT_TYPE_MP3_TO_ITUNES :
 				case MOV_CONVERT_TYPE_MP3_TO_ITUNES2 :
-					if(!Directory.Exists(itunes_pass + MusicDir)){
-						Directory.CreateDirectory(itunes_pass + MusicDir);
+					if(!Directory.Exists(itunes_path + MusicDir)){
+						Directory.CreateDirectory(itunes_path + MusicDir);
 					}
 					break;
 			}
 			switch (int.Parse(listViewList.Items[0].SubItems[3].Text)){
 				case MOV_CONVERT_TYPE_MP4_TO_ITUNES :
 		            while(true){
-                        if (!File.Exists(itunes_pass + MovDir + FLV_Name + ".mp4"))
+                        if (!File.Exists(itunes_path + MovDir + FLV_Name + ".mp4"))
                         {
 							break;
 		                }else{
 		                    FLV_Name = FLV_Name + "_";
 		                }
 		            }
-		            File.Move(FLVPath + ".mp4",itunes_pass + MovDir + FLV_Name + ".mp4");
+		            File.Move(FLVPath + ".mp4",itunes_path + MovDir + FLV_Name + ".mp4");
 		            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Importing"); });
 
-                    import.StartInfo.Arguments = "\"" + itunes_pass + MovDir + FLV_Name + ".mp4" + "\"";
+                    import.StartInfo.Arguments = "\"" + itunes_path + MovDir + FLV_Name + ".mp4" + "\"";
 					import.Start();
 					if(import.StandardOutput.ReadToEnd().Equals("ok")){
 						Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
@@ -2031,16 +2031,16 @@ namespace iTube
                     break;
                 case MOV_CONVERT_TYPE_MP3_TO_ITUNES :
 		            while(true){
-                        if (!File.Exists(itunes_pass + MusicDir + FLV_Name + ".mp3"))
+                        if (!File.Exists(itunes_path + MusicDir + FLV_Name + ".mp3"))
                         {
 							break;
 		                }else{
 		                    FLV_Name = FLV_Name + "_";
 		                }
 		            }
-		            File.Move(FLVPath + ".mp3",itunes_pass + MusicDir + FLV_Name + ".mp3");
+		            File.Move(FLVPath + ".mp3",itunes_path + MusicDir + FLV_Name + ".mp3");
 		            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Importing"); });
-                    import.StartInfo.Arguments = "\"" + itunes_pass + MusicDir + FLV_Name + ".mp3" + "\"";
+                    import.StartInfo.Arguments = "\"" + itunes_path + MusicDir + FLV_Name + ".mp3" + "\"";
 					import.Start();
 					if(import.StandardOutput.ReadToEnd().Equals("ok")){
 						Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
@@ -2055,16 +2055,16 @@ namespace iTube
                     break;
                 case MOV_CONVERT_TYPE_MP3_TO_ITUNES2 :
 		            while(true){
-                        if (!File.Exists(itunes_pass + MusicDir + FLV_Name + ".mp3"))
+                        if (!File.Exists(itunes_path + MusicDir + FLV_Name + ".mp3"))
                         {
 							break;
 		                }else{
 		                    FLV_Name = FLV_Name + "_";
 		                }
 		            }
-		            File.Move(FLVPath + ".mp3",itunes_pass + MusicDir + FLV_Name + ".mp3");
+		            File.Move(FLVPath + ".mp3",itunes_path + MusicDir + FLV_Name + ".mp3");
 		            Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Importing"); });
-                    import.StartInfo.Arguments = "\"" + itunes_pass + MusicDir + FLV_Name + ".mp3" + "\"";
+                    import.StartInfo.Arguments = "\"" + itunes_path + MusicDir + FLV_Name + ".mp3" + "\"";
 					import.Start();
 					if(import.StandardOutput.ReadToEnd().Equals("ok")){
 						Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Done"); });
@@ -2249,7 +2249,7 @@ namespace iTube
         /// </summary>
         /// <param name="sender">イベントの発生源</param>
         /// <param name="e">イベント</param>
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btnGo_Click(object sender, System.EventArgs e)
 		{
             axWebBrowserMain.Focus();
             string validURL = txtURL.Text;
@@ -2347,7 +2347,7 @@ namespace iTube
             //設定の読み込み
             StringBuilder sb = new StringBuilder(1024);
             IniFileHandler.GetPrivateProfileString("general", "itunes_pass", DocPath, sb, (uint)(sb.Capacity), DocPath + "settings.ini");
-            itunes_pass = sb.ToString();
+            itunes_path = sb.ToString();
             IniFileHandler.GetPrivateProfileString("general", "homepage", "0", sb, (uint)(sb.Capacity), DocPath + "settings.ini");
             homepage = sb.ToString();
 
@@ -2369,17 +2369,17 @@ namespace iTube
             {
                 n_pw = "";
             }
-            if (!Directory.Exists(itunes_pass))
+            if (!Directory.Exists(itunes_path))
             {
-                itunes_pass = DocPath;
+                itunes_path = DocPath;
             }
             if (!File.Exists(DocPath + "settings.ini"))
             {
                 設定ToolStripMenuItem_Click(this, e);
             }
-            if (!itunes_pass.EndsWith(Path.DirectorySeparatorChar + ""))
+            if (!itunes_path.EndsWith(Path.DirectorySeparatorChar + ""))
             {
-                itunes_pass = itunes_pass + Path.DirectorySeparatorChar;
+                itunes_path = itunes_path + Path.DirectorySeparatorChar;
             }
 
             //リストの作成
@@ -2645,7 +2645,7 @@ namespace iTube
             formConfig = new FormConfig();
             if (formConfig.ShowDialog() == DialogResult.OK)
             {
-                IniFileHandler.WritePrivateProfileString("general", "itunes_pass", itunes_pass, DocPath + "settings.ini");
+                IniFileHandler.WritePrivateProfileString("general", "itunes_pass", itunes_path, DocPath + "settings.ini");
                 if (n_id.Length != 0)
                 {
                     IniFileHandler.WritePrivateProfileString("general", "n_id", EncryptString(n_id,"YOUR_ENCRYPTION_KEY"), DocPath + "settings.ini");
@@ -2726,36 +2726,36 @@ namespace iTube
         /// <param name="url">アドレス</param>
         private void AddList(String url, int site, int mode, String filepath,int usage,int asspect,int quality)
         {
-            ListViewItem fvi = new ListViewItem(url,site);
+            ListViewItem item = new ListViewItem(url,site);
             switch(mode){
                 case MOV_CONVERT_TYPE_MP4_TO_ITUNES:
                 case MOV_CONVERT_TYPE_MP3_TO_ITUNES:
-                    fvi.SubItems.Add("iTunes へインポート");
+                    item.SubItems.Add("iTunes へインポート");
 					break;
 				case MOV_CONVERT_TYPE_MP3_TO_ITUNES2 :
-                    fvi.SubItems.Add("iTunes へインポート");
+                    item.SubItems.Add("iTunes へインポート");
 					break;
 				case MOV_CONVERT_TYPE_MP4_TO_FILE:
 				case MOV_CONVERT_TYPE_MP1:
                 case MOV_CONVERT_TYPE_NO_CONVERT:
 				case MOV_CONVERT_TYPE_MP3_TO_FILE:
-					fvi.SubItems.Add("ファイルに保存");
+					item.SubItems.Add("ファイルに保存");
 					break;
                 case MOV_CONVERT_TYPE_MP3_TO_FILE2 :
-					fvi.SubItems.Add("ファイルに保存");
+					item.SubItems.Add("ファイルに保存");
 					break;
                 default:
                     MessageBox.Show("リストの追加に失敗しました");
                     return;
             }
-            fvi.SubItems.Add(site.ToString());
-            fvi.SubItems.Add(mode.ToString());
-            fvi.SubItems.Add(filepath);
-            fvi.SubItems.Add(usage.ToString());
-            fvi.SubItems.Add(asspect.ToString());
-            fvi.SubItems.Add(quality.ToString());
+            item.SubItems.Add(site.ToString());
+            item.SubItems.Add(mode.ToString());
+            item.SubItems.Add(filepath);
+            item.SubItems.Add(usage.ToString());
+            item.SubItems.Add(asspect.ToString());
+            item.SubItems.Add(quality.ToString());
 			listViewList.BeginUpdate();
-			listViewList.Items.Add(fvi);
+			listViewList.Items.Add(item);
 			listViewList.EndUpdate();
 		}
 		#endregion
@@ -2800,7 +2800,7 @@ namespace iTube
             if (returnHeader[0] == "0")
             {
                 MessageBox.Show("ログインできませんでした。\nユーザーIDの設定が間違っているか、メンテナンス中の可能性があります。");
-                cntned = false;
+                running = false;
                 return "error";
             }
 
@@ -2838,8 +2838,8 @@ namespace iTube
             //レスポンスデータを解析
             m = Regex.Match(pageURL, @"watch/(.+?)$", RegexOptions.Compiled);
             string sm_no = m.Groups[1].ToString();
-            string[] gb = sm_no.Split('?');
-            sm_no = gb[0];
+            string[] idParts = sm_no.Split('?');
+            sm_no = idParts[0];
             req = (System.Net.HttpWebRequest)
                 System.Net.HttpWebRequest.Create("http://www.nicovideo.jp/api/getflv?v=" + sm_no);
             req.CookieContainer = container;
@@ -2875,7 +2875,7 @@ namespace iTube
             catch (System.Exception egetFLV)
             {
                 System.Windows.Forms.MessageBox.Show(egetFLV.ToString());
-                cntned = false;
+                running = false;
                 return "error";
             }
 
@@ -2887,7 +2887,7 @@ namespace iTube
             catch (System.Exception egetFLV)
             {
                 System.Windows.Forms.MessageBox.Show(egetFLV.ToString());
-                cntned = false;
+                running = false;
                 return "error";
             }
             Stream fileST = res.GetResponseStream();
@@ -2898,7 +2898,7 @@ namespace iTube
                 Invoke((MethodInvoker)delegate { progressBar.Maximum = (int)res.ContentLength; });
                 int size;
                 byte[] b = new byte[8192];
-                while (cntned)
+                while (running)
                 {
                     size = fileST.Read(b, 0, b.Length);
 
@@ -2985,24 +2985,24 @@ namespace iTube
                 return;
             }
 
-            mydShowMessage("1");
+            ShowDebugMessage("1");
             if (e.uRL.ToString().IndexOf("www.nicovideo.jp") > 0)
             {
                 if (n_id.Length != 0)
                 {
-                    mydShowMessage("2");
+                    ShowDebugMessage("2");
                     if (e.uRL.ToString().IndexOf("secure") == -1)
                     {
-                        mydShowMessage("3");
+                        ShowDebugMessage("3");
                         if (e.uRL.ToString().IndexOf("google") == -1)
                         {
-                            mydShowMessage("4");
+                            ShowDebugMessage("4");
                             if (e.uRL.ToString().IndexOf("search/") == -1)
                             {
-                                mydShowMessage("5");
+                                ShowDebugMessage("5");
                                 if (e.uRL.ToString().IndexOf("tag/") == -1)
                                 {
-                                    mydShowMessage("6");
+                                    ShowDebugMessage("6");
                                     if (e.uRL.ToString().IndexOf("blog") == -1)
                                     {
                                         if (e.uRL.ToString().IndexOf("/thumb/") != -1)
@@ -3077,7 +3077,7 @@ namespace iTube
                                         }
                                         else
                                         {
-                                            mydShowMessage("9");
+                                            ShowDebugMessage("9");
                                             e.cancel = true;
 
 
@@ -3089,7 +3089,7 @@ namespace iTube
                                 }
                                 else
                                 {
-                                    mydShowMessage("5.5");
+                                    ShowDebugMessage("5.5");
                                     e.cancel = true;
 
                                     niconicoLogin(n_id, n_pw, "&next_url=" + HttpUtility.UrlEncode(Uri.UnescapeDataString(e.uRL.ToString())));
@@ -3101,7 +3101,7 @@ namespace iTube
                 }
             }
         }
-        public void mydShowMessage(string str)
+        public void ShowDebugMessage(string str)
         {
         }
         private void axWebBrowserMain_CommandStateChange(object sender, AxSHDocVw.DWebBrowserEvents2_CommandStateChangeEvent e)
@@ -3132,9 +3132,9 @@ namespace iTube
         private void BtnCancel_Click(object sender, System.EventArgs e)
         {
             this.axWebBrowserMain.Focus();
-            this.cntned = false;
+            this.running = false;
         }
-        private void BtnStop_Click_1(object sender, System.EventArgs e)
+        private void BtnStop_Click(object sender, System.EventArgs e)
         {
             axWebBrowserMain.Focus();
             axWebBrowserMain.Stop();

@@ -79,12 +79,12 @@ namespace iTube.Tests
 
                 // the high-quality items are offered for YouTube only
                 Ui.Get<TextBox>(form, "txtURL").Text = "http://www.nicovideo.jp/watch/sm1234";
-                Ui.Call(form, "button1_Click", form, EventArgs.Empty);
+                Ui.Call(form, "btnGo_Click", form, EventArgs.Empty);
                 Ui.Call(form, "btnGetMusic_Click", form, EventArgs.Empty);
                 Assert.False(Ui.Get<ToolStripMenuItem>(form, "ForIPadHighQualitySizeWideToolStripMenuItem").Enabled);
                 Assert.False(Ui.Get<ToolStripMenuItem>(form, "ToiTunesHighQualityToolStripMenuItem").Enabled);
                 Ui.Get<TextBox>(form, "txtURL").Text = ClipOne;
-                Ui.Call(form, "button1_Click", form, EventArgs.Empty);
+                Ui.Call(form, "btnGo_Click", form, EventArgs.Empty);
                 Ui.Call(form, "btnGetMusic_Click", form, EventArgs.Empty);
                 Assert.True(Ui.Get<ToolStripMenuItem>(form, "ForIPadHighQualitySizeWideToolStripMenuItem").Enabled);
                 Assert.True(Ui.Get<ToolStripMenuItem>(form, "ToiTunesHighQualityToolStripMenuItem").Enabled);
