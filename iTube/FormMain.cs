@@ -1622,7 +1622,7 @@ namespace iTube
 
 			};
 
-            if (movQuality == 1)
+            if (movQuality == MOV_QUALITY_HIGH)
             {
                 bDownloadFmt22 = true;
 
@@ -1786,40 +1786,40 @@ namespace iTube
             string surl = listViewList.Items[0].Text;
             int mvqual = int.Parse(listViewList.Items[0].SubItems[7].Text);
             string size = "";
-            if (int.Parse(listViewList.Items[0].SubItems[5].Text) == 0)
+            if (int.Parse(listViewList.Items[0].SubItems[5].Text) == MOV_FOR_IPOD)
             {
-                if (int.Parse(listViewList.Items[0].SubItems[6].Text) == 0)
+                if (int.Parse(listViewList.Items[0].SubItems[6].Text) == ASSPECT_4_3)
                 {
                     size = " -s 320x240 ";
                 }
-                else if (int.Parse(listViewList.Items[0].SubItems[6].Text) == 1)
+                else if (int.Parse(listViewList.Items[0].SubItems[6].Text) == ASSPECT_16_9)
                 {
                     size = " -s 320x180 ";
                 }
             }
-            else if (int.Parse(listViewList.Items[0].SubItems[5].Text) == 1)
+            else if (int.Parse(listViewList.Items[0].SubItems[5].Text) == MOV_FOR_IPHONE)
             {
-                if (int.Parse(listViewList.Items[0].SubItems[6].Text) == 0)
+                if (int.Parse(listViewList.Items[0].SubItems[6].Text) == ASSPECT_4_3)
                 {
                     size = " -s 480x320 ";
                 }
-                else if (int.Parse(listViewList.Items[0].SubItems[6].Text) == 1)
+                else if (int.Parse(listViewList.Items[0].SubItems[6].Text) == ASSPECT_16_9)
                 {
                     size = " -s 480x270 ";
                 }
             }
-            else if (int.Parse(listViewList.Items[0].SubItems[5].Text) == 2)
+            else if (int.Parse(listViewList.Items[0].SubItems[5].Text) == MOV_FOR_IPAD)
             {
-                if (int.Parse(listViewList.Items[0].SubItems[6].Text) == 0)
+                if (int.Parse(listViewList.Items[0].SubItems[6].Text) == ASSPECT_4_3)
                 {
                     size = " -s 1024x768 ";
                 }
-                else if (int.Parse(listViewList.Items[0].SubItems[6].Text) == 1)
+                else if (int.Parse(listViewList.Items[0].SubItems[6].Text) == ASSPECT_16_9)
                 {
                     size = " -s 1024x576 ";
                 }
             }
-            else if (int.Parse(listViewList.Items[0].SubItems[5].Text) == 3)
+            else if (int.Parse(listViewList.Items[0].SubItems[5].Text) == MOV_FOR_PC)
             {
                 size = " ";
             }
@@ -2293,10 +2293,8 @@ namespace iTube
         {
             //画面を中央へ表示
             Rectangle r = Screen.PrimaryScreen.WorkingArea;
-            int ww = r.Width;
-            int hh = Screen.PrimaryScreen.WorkingArea.Height;
-            this.Left = (ww - this.Width) / 2;
-            this.Top = (hh - this.Height) / 2;
+            this.Left = (r.Width - this.Width) / 2;
+            this.Top = (r.Height - this.Height) / 2;
 
             //起動チェック
             mutex = new System.Threading.Mutex(false, "uPod_mini");
@@ -2832,7 +2830,7 @@ namespace iTube
             FLV_Name = FLV_Name.Replace('|', '-');
             FLV_Name = FLV_Name.Replace("&amp_", "&");
             FLV_Name = FLV_Name.Replace("&#39_", "'");
-            FLV_Name = ValidFileName(FLV_Name); ;
+            FLV_Name = ValidFileName(FLV_Name);
             Invoke((MethodInvoker)delegate { lblStatus.Text = m_ResourceManager.GetString("Downloading"); });
 
             //レスポンスデータを解析
@@ -3109,11 +3107,11 @@ namespace iTube
             
                 switch (e.command)
                 {
-                    case ((int)CSC_NAVIGATEFORWARD):
+                    case CSC_NAVIGATEFORWARD:
                         BtnNext.Enabled = e.enable;
 
                         break;
-                    case ((int)CSC_NAVIGATEBACK):
+                    case CSC_NAVIGATEBACK:
                         BtnPrev.Enabled = e.enable;
 
                         break;
@@ -3157,10 +3155,10 @@ namespace iTube
             int sel_ind = listViewList.SelectedItems[0].Index;
             int sel_ici = listViewList.SelectedItems[0].ImageIndex;
             string sel_t = listViewList.SelectedItems[0].Text;
-            string sel_st0 = listViewList.SelectedItems[0].SubItems[0].Text.ToString();
-            string sel_st1 = listViewList.SelectedItems[0].SubItems[1].Text.ToString();
-            string sel_st2 = listViewList.SelectedItems[0].SubItems[2].Text.ToString();
-            string sel_st3 = listViewList.SelectedItems[0].SubItems[3].Text.ToString();
+            string sel_st0 = listViewList.SelectedItems[0].SubItems[0].Text;
+            string sel_st1 = listViewList.SelectedItems[0].SubItems[1].Text;
+            string sel_st2 = listViewList.SelectedItems[0].SubItems[2].Text;
+            string sel_st3 = listViewList.SelectedItems[0].SubItems[3].Text;
 
             listViewList.BeginUpdate();
             listViewList.Items[listViewList.SelectedItems[0].Index].ImageIndex = listViewList.Items[listViewList.SelectedItems[0].Index - 1].ImageIndex;
@@ -3204,10 +3202,10 @@ namespace iTube
             int sel_ind = listViewList.SelectedItems[0].Index;
             int sel_ici = listViewList.SelectedItems[0].ImageIndex;
             string sel_t = listViewList.SelectedItems[0].Text;
-            string sel_st0 = listViewList.SelectedItems[0].SubItems[0].Text.ToString();
-            string sel_st1 = listViewList.SelectedItems[0].SubItems[1].Text.ToString();
-            string sel_st2 = listViewList.SelectedItems[0].SubItems[2].Text.ToString();
-            string sel_st3 = listViewList.SelectedItems[0].SubItems[3].Text.ToString();
+            string sel_st0 = listViewList.SelectedItems[0].SubItems[0].Text;
+            string sel_st1 = listViewList.SelectedItems[0].SubItems[1].Text;
+            string sel_st2 = listViewList.SelectedItems[0].SubItems[2].Text;
+            string sel_st3 = listViewList.SelectedItems[0].SubItems[3].Text;
 
             listViewList.BeginUpdate();
             listViewList.Items[listViewList.SelectedItems[0].Index].ImageIndex = listViewList.Items[listViewList.SelectedItems[0].Index + 1].ImageIndex;
@@ -3403,7 +3401,7 @@ namespace iTube
                     {
                         if (this.saveFileDialog2.ShowDialog() != DialogResult.Cancel)
                         {
-                            converted_fname = this.saveFileDialog2.FileName.ToString();
+                            converted_fname = this.saveFileDialog2.FileName;
                             selected = saveFileDialog2.FilterIndex;
                         }
                         else
@@ -3416,7 +3414,7 @@ namespace iTube
                     {
                         if (this.saveFileDialog3.ShowDialog() != DialogResult.Cancel)
                         {
-                            converted_fname = this.saveFileDialog3.FileName.ToString();
+                            converted_fname = this.saveFileDialog3.FileName;
                             selected = MOV_CONVERT_TYPE_NO_CONVERT;
                         }
                         else
@@ -3430,7 +3428,7 @@ namespace iTube
                     {
                         if (this.saveFileDialog1.ShowDialog() != DialogResult.Cancel)
                         {
-                            converted_fname = this.saveFileDialog1.FileName.ToString();
+                            converted_fname = this.saveFileDialog1.FileName;
                             selected = saveFileDialog1.FilterIndex;
                         }
                         else
