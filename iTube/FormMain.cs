@@ -23,7 +23,7 @@ namespace iTube
 	public class FormMain : System.Windows.Forms.Form
 	{
         ResourceManager m_ResourceManager =
-            new ResourceManager("iTube.Myresource", Assembly.GetExecutingAssembly());
+            new ResourceManager("iTube.MyResource", Assembly.GetExecutingAssembly());
         private const int ASSPECT_4_3 = 0;
         private const int ASSPECT_16_9 = 1;
         private const int MOV_FOR_IPOD = 0;
