@@ -1923,7 +1923,7 @@ namespace iTube
 					break;
 					case MOV_CONVERT_TYPE_MP1:
                         process.StartInfo.Arguments = " -y -i \"" + FLVPath + "\" -title \"" + FLV_Name +
-				        "\" -flags bitexact -vol 256  -r 30 " + size + "  -b 1500kb -t 5 -f mpegvideo \"" + FLVPath + ".flv\"";
+				        "\" -flags bitexact -vol 256  -r 30 " + size + "  -b 1500kb -t 5 -f mpeg1video \"" + FLVPath + ".flv\"";
 						break;
 					case MOV_CONVERT_TYPE_MP3_TO_ITUNES:
 					case MOV_CONVERT_TYPE_MP3_TO_FILE:
