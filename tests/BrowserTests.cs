@@ -6,7 +6,7 @@ using Xunit;
 
 namespace iTube.Tests
 {
-    /// <summary>Browsing and the nicovideo automatic login (jobs G4, G5).</summary>
+    /// <summary>Browsing and the nicovideo automatic login.</summary>
     [Collection("iTube")]
     public class BrowserTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace iTube.Tests
 {
-    /// <summary>Downloads, conversions and imports (jobs G6-G11, G17, G18).</summary>
+    /// <summary>Downloads, conversions and imports.</summary>
     [Collection("iTube")]
     public class DownloadTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace iTube.Tests
 {
-    /// <summary>URL checks, the queue, cancel, the download log, exit and the second start (jobs G2, G12-G16).</summary>
+    /// <summary>URL checks, the queue, cancel, the download log, exit and the second start.</summary>
     [Collection("iTube")]
     public class QueueTests
     {

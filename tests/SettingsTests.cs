@@ -5,7 +5,7 @@ using Xunit;
 
 namespace iTube.Tests
 {
-    /// <summary>The settings dialog and settings.ini (jobs G1, G3).</summary>
+    /// <summary>The settings dialog and settings.ini.</summary>
     [Collection("iTube")]
     public class SettingsTests
     {
